@@ -107,13 +107,13 @@ namespace 数控电源上位机
                 // data is an int, so this turns zero or negative results into 1 and keeps the
                 // image name at "1 (1)" or above.
                 data = data < 0.01 ? 1 : data;
-                Form1.form1.userPage1.panel3V.BackgroundImage = (Image)Form1.resourceManager.GetObject("1 (" + data + ")");
+                Class1.form1.userPage1.panel1.BackgroundImage = (Image)Class1.resourceManager.GetObject("1 (" + data + ")");
             }
             else
             {
                 data = (int)(value / SerialData.Data38 / 2 * 100);
                 data = data < 0.001 ? 1 : data;
-                Form1.form1.userPage1.panel3A.BackgroundImage = (Image)Form1.resourceManager.GetObject("1 (" + data + ")");
+                Class1.form1.userPage1.panel2.BackgroundImage = (Image)Class1.resourceManager.GetObject("1 (" + data + ")");
             }
         }
     }
