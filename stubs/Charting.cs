@@ -22,10 +22,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public List<ChartArea> ChartAreas { get; } = new List<ChartArea>();
         public List<Legend> Legends { get; } = new List<Legend>();
         public List<Series> Series { get; } = new List<Series>();
+        private Timer timer = new Timer() { Interval = 500, Enabled = true };
 
+        /// <summary>
+        /// Redraws twice a second, so that new points show.
+        /// </summary>
         public Chart()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
+            timer.Tick += delegate { Invalidate(); };
         }
 
         public void BeginInit() { }

@@ -20,7 +20,7 @@ namespace 数控电源上位机
         /// </summary>
         private IContainer components = null;
 
-        private Button button1;
+        public Button button1;
         private string buttonText = "";
         private string buttonText1;
         private bool status = true;
