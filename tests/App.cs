@@ -43,7 +43,7 @@ namespace Tests
             }
             if (failure != null)
             {
-                throw new Exception(failure.Message, failure);
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             }
         }
 
@@ -60,6 +60,8 @@ namespace Tests
                 File.WriteAllText("config.json", configJson);
             }
             Restart();
+            // SerialData keeps the last protection state across starts in one process.
+            SerialData.Data31 = 0;
         }
 
         /// <summary>Program.Main, in the current folder.</summary>
