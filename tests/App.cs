@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using OfficeOpenXml;
 using Xunit;
 using 数控电源上位机;
@@ -109,6 +110,28 @@ namespace Tests
         {
             box.textBox1.Text = text;
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box.textBox1, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>Answers the next file dialog with this path and its Save button.</summary>
+        public static void AnswerSaveDialog(string path)
+        {
+            Timer timer = new Timer() { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                {
+                    timer.Dispose();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>A control of a page by its name, private ones too.</summary>
+        public static T Find<T>(Control page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true).First();
         }
 
         /// <summary>Text shown by Form2's prompt, or null while it is hidden.</summary>
