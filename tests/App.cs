@@ -140,16 +140,23 @@ namespace Tests
             return Class1.form2.Visible ? Class1.form2.userPage7.label1.Text : null;
         }
 
-        /// <summary>Starts the supply stand-in and connects to it through UserPage4 as a user does.</summary>
+        /// <summary>Starts the supply stand-in and connects to it.</summary>
         public static Supply Connect(int address = 1)
         {
             Supply supply = new Supply(address);
+            Link();
+            return supply;
+        }
+
+        /// <summary>Connects to the running stand-in through UserPage4 as a user does.</summary>
+        public static void Link()
+        {
             UserPage4 page = Class1.form1.userPage4;
             page.userSelectBox11.Items.Add(Supply.Link);
             page.userSelectBox11.SelectedItem = Supply.Link;
             Click(page.userButton21.button1);
             Assert.True(Pump(() => Serial.IsOpen && SerialData.Data35 == "FW1.0.0"), "no connection: " + Prompt());
-            return supply;
+            Pump(() => false, 300);
         }
 
         public class BlockingQueue
