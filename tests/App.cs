@@ -105,6 +105,13 @@ namespace Tests
             Pump(() => false, 50);
         }
 
+        /// <summary>Clicks a label through its own Click handlers (nav entries, menu entries).</summary>
+        public static void Click(Label label)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+            Pump(() => false, 50);
+        }
+
         /// <summary>Types text into a box and presses a key, through the box's own key handler.</summary>
         public static void Type(UserSelectBox2 box, string text, Keys key = Keys.Enter)
         {
@@ -151,6 +158,7 @@ namespace Tests
         /// <summary>Connects to the running stand-in through UserPage4 as a user does.</summary>
         public static void Link()
         {
+            Click(Class1.form1.label2);
             UserPage4 page = Class1.form1.userPage4;
             page.userSelectBox11.Items.Add(Supply.Link);
             page.userSelectBox11.SelectedItem = Supply.Link;
@@ -220,6 +228,13 @@ namespace Tests
         public bool Received(string prefix, int milliseconds = 5000)
         {
             return App.Pump(() => Frames.Any(f => f.StartsWith(prefix)), milliseconds);
+        }
+
+        /// <summary>The float values written to a register, in order.</summary>
+        public List<float> Writes(string register)
+        {
+            return Frames.Where(f => f.StartsWith("F1 B1 " + register + " 04"))
+                .Select(f => BitConverter.ToSingle(f.Split(' ').Skip(4).Take(4).Select(h => Convert.ToByte(h, 16)).ToArray(), 0)).ToList();
         }
 
         public void Clear()

@@ -70,7 +70,7 @@ namespace 数控电源上位机
         /// The values from start toward stop in steps of step, ending on stop; a step of 0 gives
         /// the start alone.
         /// </summary>
-        public static List<float> steps(float start, float stop, float step)
+        private static List<float> steps(float start, float stop, float step)
         {
             List<float> list = new List<float>() { start };
             float s = Math.Abs(step) * Math.Sign(stop - start);
@@ -333,9 +333,9 @@ namespace 数控电源上位机
             // userSelectBox25
             // 
             this.userSelectBox25.InputFormat = "S";
-            this.userSelectBox25.InputStep = 1F;
-            this.userSelectBox25.InputText = "1S";
-            this.userSelectBox25.IsFloat = false;
+            this.userSelectBox25.InputStep = 0.1F;
+            this.userSelectBox25.InputText = "1.0S";
+            this.userSelectBox25.IsFloat = true;
             this.userSelectBox25.Location = new Point(180, 185);
             this.userSelectBox25.MinValue = 0F;
             this.userSelectBox25.Name = "userSelectBox25";
@@ -465,9 +465,9 @@ namespace 数控电源上位机
             // userSelectBox26
             // 
             this.userSelectBox26.InputFormat = "S";
-            this.userSelectBox26.InputStep = 1F;
-            this.userSelectBox26.InputText = "1S";
-            this.userSelectBox26.IsFloat = false;
+            this.userSelectBox26.InputStep = 0.1F;
+            this.userSelectBox26.InputText = "1.0S";
+            this.userSelectBox26.IsFloat = true;
             this.userSelectBox26.Location = new Point(180, 185);
             this.userSelectBox26.MinValue = 0F;
             this.userSelectBox26.Name = "userSelectBox26";
