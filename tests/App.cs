@@ -151,7 +151,15 @@ namespace Tests
         public static Supply Connect(int address = 1)
         {
             Supply supply = new Supply(address);
-            Link();
+            try
+            {
+                Link();
+            }
+            catch
+            {
+                supply.Dispose();
+                throw;
+            }
             return supply;
         }
 
