@@ -26,7 +26,6 @@ namespace 数控电源上位机
         /// Holds the box's value; pages swap in a device-bound type from PROJECT.cs.
         /// </summary>
         public UserSelectBox2Data data = new UserSelectBox2Data();
-        private float inputStep = 1;
         private bool edited = false;
         #endregion
 
@@ -48,11 +47,7 @@ namespace 数控电源上位机
         /// <summary>
         /// The Up/Down step; it also sets the decimals shown, 0.01 shows two.
         /// </summary>
-        public float InputStep
-        {
-            get { return this.inputStep; }
-            set { this.inputStep = value; }
-        }
+        public float InputStep { get; set; } = 1;
         public bool IsFloat { get; set; }
         /// <summary>
         /// -1 leaves that side unbounded.
@@ -99,7 +94,7 @@ namespace 数控电源上位机
 
         private void show(float v)
         {
-            int decimals = this.inputStep > 0 ? Math.Max(0, (int)Math.Round(-Math.Log10(this.inputStep))) : 0;
+            int decimals = this.InputStep > 0 ? Math.Max(0, (int)Math.Round(-Math.Log10(this.InputStep))) : 0;
             this.textBox1.Text = v.ToString("F" + decimals) + this.InputFormat;
             this.edited = false;
         }
@@ -156,7 +151,7 @@ namespace 数控电源上位机
             }
             else if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
-                this.confirm(this.data.Value + (e.KeyCode == Keys.Up ? this.inputStep : -this.inputStep));
+                this.confirm(this.data.Value + (e.KeyCode == Keys.Up ? this.InputStep : -this.InputStep));
                 e.Handled = true;
             }
         }
