@@ -89,6 +89,7 @@ namespace 数控电源上位机
             // 
             this.userSelectBox21.InputFormat = "V";
             this.userSelectBox21.InputStep = 0.01F;
+            this.userSelectBox21.InputText = "0.00V";
             this.userSelectBox21.IsFloat = true;
             this.userSelectBox21.Location = new Point(200, 15);
             this.userSelectBox21.MinValue = 0F;
@@ -109,6 +110,7 @@ namespace 数控电源上位机
             // 
             this.userSelectBox22.InputFormat = "A";
             this.userSelectBox22.InputStep = 0.001F;
+            this.userSelectBox22.InputText = "0.000A";
             this.userSelectBox22.IsFloat = true;
             this.userSelectBox22.Location = new Point(200, 55);
             this.userSelectBox22.MinValue = 0F;
@@ -129,6 +131,7 @@ namespace 数控电源上位机
             // 
             this.userSelectBox25.InputFormat = "W";
             this.userSelectBox25.InputStep = 0.01F;
+            this.userSelectBox25.InputText = "0.00W";
             this.userSelectBox25.IsFloat = true;
             this.userSelectBox25.Location = new Point(200, 95);
             this.userSelectBox25.MinValue = 0F;
@@ -149,6 +152,7 @@ namespace 数控电源上位机
             // 
             this.userSelectBox23.InputFormat = "℃";
             this.userSelectBox23.InputStep = 1F;
+            this.userSelectBox23.InputText = "0℃";
             this.userSelectBox23.IsFloat = false;
             this.userSelectBox23.Location = new Point(200, 135);
             this.userSelectBox23.MinValue = 0F;
@@ -169,6 +173,7 @@ namespace 数控电源上位机
             // 
             this.userSelectBox24.InputFormat = "V";
             this.userSelectBox24.InputStep = 0.01F;
+            this.userSelectBox24.InputText = "0.00V";
             this.userSelectBox24.IsFloat = true;
             this.userSelectBox24.Location = new Point(200, 175);
             this.userSelectBox24.MinValue = 0F;
