@@ -100,24 +100,6 @@ namespace 数控电源上位机
         }
 
         /// <summary>
-        /// Needs a connection and no other run.
-        /// </summary>
-        private bool canRun()
-        {
-            if (Serial.IsOpen == false)
-            {
-                Class1.form2.ShowSerialNoConnect();
-                return false;
-            }
-            if (Class1.scanStatus)
-            {
-                Class1.form2.Show(Class1.form1.userPage5.runningText());
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
         /// 自动模式 / 手动模式: shows that mode's buttons; any run stops.
         /// </summary>
         private void userButton14_Button_Click(object sender, EventArgs e)
@@ -135,7 +117,7 @@ namespace 数控电源上位机
         /// </summary>
         private void userButton16_Button_Click(object sender, EventArgs e)
         {
-            if (this.canRun() == false)
+            if (Class1.form1.userPage5.canRun() == false)
             {
                 return;
             }
@@ -204,7 +186,7 @@ namespace 数控电源上位机
         /// </summary>
         private void userButton112_Button_Click(object sender, EventArgs e)
         {
-            if (this.canRun() == false)
+            if (Class1.form1.userPage5.canRun() == false)
             {
                 return;
             }

@@ -90,13 +90,31 @@ namespace 数控电源上位机
         /// <summary>
         /// The message for the run that holds Class1.scanStatus.
         /// </summary>
-        public string runningText()
+        private string runningText()
         {
             if (this.userButton22.Status == false)
             {
                 return Language.Text104;
             }
             return this.userButton21.Status == false ? Language.Text105 : Language.Text103;
+        }
+
+        /// <summary>
+        /// A run (a scan or the step list) needs a connection and no other run; else a prompt.
+        /// </summary>
+        public bool canRun()
+        {
+            if (Serial.IsOpen == false)
+            {
+                Class1.form2.ShowSerialNoConnect();
+                return false;
+            }
+            if (Class1.scanStatus)
+            {
+                Class1.form2.Show(this.runningText());
+                return false;
+            }
+            return true;
         }
 
         private void userButton22_Button_Click(object sender, EventArgs e)
@@ -119,14 +137,8 @@ namespace 数控电源上位机
                 this.stop();
                 return;
             }
-            if (Serial.IsOpen == false)
+            if (this.canRun() == false)
             {
-                Class1.form2.ShowSerialNoConnect();
-                return;
-            }
-            if (Class1.scanStatus)
-            {
-                Class1.form2.Show(this.runningText());
                 return;
             }
             this.vScan = vScan;
