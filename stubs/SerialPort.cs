@@ -1,7 +1,8 @@
 // Stand-in, off Windows only, for the one part of System.IO.Ports.SerialPort that Mono lacks: Mono
 // never raises DataReceived. Serial.cs writes `new SerialPort()` inside namespace 数控电源上位机, so
 // it binds to this class. While the port is open a reader thread raises DataReceived whenever bytes
-// are waiting; it lets a burst settle first, so that a handler reads whole frames.
+// are waiting; it lets a burst settle first, so that a handler reads whole frames. Mono keeps a port
+// open after its device is gone; the reader closes it then.
 using System.IO.Ports;
 using System.Threading;
 
@@ -31,9 +32,14 @@ namespace 数控电源上位机
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
-                // The port was closed under the reader.
+                // The port was closed under the reader, or its device is gone (a pulled USB cable,
+                // a stopped stand-in): then it is closed here, so that it reads closed as on Windows.
+                if (e is System.IO.IOException && IsOpen)
+                {
+                    Close();
+                }
             }
         }
     }

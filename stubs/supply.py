@@ -2,7 +2,8 @@
 """Stand-in for the bench power supply (a device we do not have), speaking the serial protocol as
 the program uses it (see Command.cs, SerialData.cs). It opens a pseudo-terminal and links it where
 Mono's port list sees it, keeps the state its registers hold, answers reads (ff: all of them),
-applies writes, and while a session is open reports its readings about once a second. Output model:
+applies writes, and while a session is open reports its readings and output state about once a
+second. Output model:
 with the output on, V = min(set V, set A x R), A = V / R, W = V x A, CV when V equals set V, else
 CC; off, zeros. Passing OVP, OCP or OPP switches the output off and reports the protection state.
 Every frame it receives is printed in hex, one per line.
@@ -125,5 +126,5 @@ while True:
             reg[0xd9] += out[1] * hours
             reg[0xda] += out[2] * hours
         if session:
-            regs = [0xc0, 0xc3, 0xc4, 0xdc, 0xdd] + ([0xd9, 0xda] if reg[0xd8] else [])
+            regs = [0xc0, 0xc3, 0xc4, 0xdb, 0xdc, 0xdd] + ([0xd9, 0xda] if reg[0xd8] else [])
             os.write(master, b"".join(frame(r) for r in regs))

@@ -253,6 +253,12 @@ namespace Tests
         public void Dispose()
         {
             Serial.close();
+            Stop();
+        }
+
+        /// <summary>Stops the stand-in without closing the program's port, as a pulled cable does.</summary>
+        public void Stop()
+        {
             if (!process.HasExited) process.Kill();
             process.WaitForExit();
         }

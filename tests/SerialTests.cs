@@ -41,6 +41,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ASupplyThatGoesAwayResetsTheConnection()
+        {
+            App.Run(() =>
+            {
+                App.Start();
+                using (Supply supply = App.Connect())
+                {
+                    UserPage4 page = Class1.form1.userPage4;
+                    supply.Stop();
+                    Assert.True(App.Pump(() => page.userButton21.button1.Text == "联机", 2000));
+                    App.Click(page.userButton22.button1);
+                    Assert.Equal("未连接设备", App.Prompt());
+                }
+            });
+        }
+
+        [Fact]
         public void WrongAddressOrAPortThatCannotOpenGivesNoConnection()
         {
             App.Run(() =>

@@ -50,6 +50,7 @@ namespace Tests
                     App.Type(Class1.form1.userPage1.userSelectBox21, "22");
                     Assert.True(App.Pump(() => Class1.form1.userPage4.label14.Text == "过压保护"), Class1.form1.userPage4.label14.Text);
                     Assert.Equal("过压保护，已断开输出", Class1.form1.userPage4.label2.Text);
+                    Assert.True(App.Pump(() => Class1.form1.userPage4.userButton22.button1.Text == "开启"));
                     App.Click(Class1.form1.userPage4.userButton21.button1);
                     App.Link();
                     Assert.Equal("20.00V", limits.userSelectBox21.InputText);
