@@ -3,10 +3,9 @@
 the program uses it (see Command.cs, SerialData.cs). It opens a pseudo-terminal and links it where
 Mono's port list sees it, keeps the state its registers hold, answers reads (ff: all of them),
 applies writes, and while a session is open reports its readings and output state about once a
-second. Output model:
-with the output on, V = min(set V, set A x R), A = V / R, W = V x A, CV when V equals set V, else
-CC; off, zeros. Passing OVP, OCP or OPP switches the output off and reports the protection state.
-Every frame it receives is printed in hex, one per line.
+second. Output model: with the output on, V = min(set V, set A x R), A = V / R, W = V x A, CV when
+V equals set V, else CC; off, zeros. Passing OVP, OCP or OPP switches the output off and reports
+the protection state. Every frame it receives is printed in hex, one per line.
 
 usage: supply.py [LINK=/dev/ttyUSB0] [ADDRESS=1] [LOAD_OHMS=10]
 """
