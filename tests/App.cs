@@ -25,6 +25,8 @@ namespace Tests
 
         static App()
         {
+            // As on Windows under a debugger: a control touched off the UI thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Thread ui = new Thread(() => { while (true) work.Take()(); }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();

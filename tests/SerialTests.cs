@@ -18,6 +18,7 @@ namespace Tests
                 {
                     UserPage4 page = Class1.form1.userPage4;
                     Assert.Equal("F1 C1 00 01 01 02", supply.Frames[0]);
+                    Assert.True(supply.Received("F1 B0 00 01 01 02"));
                     Assert.Equal("连接成功", page.label2.Text);
                     Assert.Equal("断开连接", page.userButton21.button1.Text);
                     Assert.True(App.Pump(() => page.userButton19.ButtonText == "SIM-PSU" && page.label1.Text == "恒压"));
@@ -53,6 +54,17 @@ namespace Tests
                     Assert.True(App.Pump(() => page.userButton21.button1.Text == "联机", 2000));
                     App.Click(page.userButton22.button1);
                     Assert.Equal("未连接设备", App.Prompt());
+
+                    // A supply with another address on the same port is not taken for the one that left.
+                    using (Supply other = new Supply(2))
+                    {
+                        App.Click(page.userButton21.button1);
+                        Assert.True(other.Received("F1 C1 00 01 01 02"));
+                        App.Pump(() => false, 500);
+                        Assert.False(Serial.IsOpen);
+                        App.Click(page.userButton22.button1);
+                        Assert.DoesNotContain(other.Frames, f => f.StartsWith("F1 B1 DB"));
+                    }
                 }
             });
         }

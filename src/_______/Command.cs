@@ -58,14 +58,12 @@ namespace 数控电源上位机
 
         public void setContent(byte[] content)
         {
-            c5 = content;
-            Command = getCmd();
+            init(c1, c2, c3, content);
         }
 
         public void setContent(byte content)
         {
-            c5 = new byte[] { content };
-            Command = getCmd();
+            init(c1, c2, c3, new byte[] { content });
         }
 
         public override string ToString()

@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Windows.Forms;
 
 namespace 数控电源上位机
 {
@@ -53,7 +54,9 @@ namespace 数控电源上位机
             try
             {
             
-
+                // The device on the new port has not answered yet, so IsOpen reads false until
+                // SerialData.Data36 sets IsSpecific again.
+                IsSpecific = false;
                 // SerialPort rejects a PortName change while open, so an open port is closed
                 // before it is reconfigured.
                 if ( serialPort.IsOpen )
@@ -117,8 +120,9 @@ namespace 数控电源上位机
 
 
         /// <summary>
-        /// This runs on a secondary thread, so the SerialData setters run off the UI thread. Any
-        /// exception while reading or parsing drops the whole chunk.
+        /// This runs on a secondary thread, so the chunk is handed to the UI thread, where the
+        /// SerialData setters write into the controls. Any exception while reading or parsing
+        /// drops the whole chunk.
         /// </summary>
         private static void ReceiveData( object sender, SerialDataReceivedEventArgs e )
         {
@@ -134,7 +138,10 @@ namespace 数控电源上位机
                 }
                 else
                 {
-                    SerialData.setData( data );
+                    Class1.form1.Invoke( (MethodInvoker)delegate ()
+                    {
+                        SerialData.setData( data );
+                    } );
                 }
             }
             catch ( Exception )

@@ -108,8 +108,8 @@ namespace 数控电源上位机
             set
             {
                 Class1.form1.userPage4.userButton114.ButtonText = value.ToString("F2") + "V";
-                // Invoke blocks the serial thread until the chart update has run on the UI thread.
-                // It also needs form1's window handle to exist.
+                // Invoke runs the chart update on the UI thread. It needs form1's window handle to
+                // exist.
                 Class1.form1.Invoke((MethodInvoker)delegate ()
                 {
                     Class1.form1.userPage13.setChartV(value);
