@@ -18,7 +18,7 @@ namespace OfficeOpenXml
         NonCommercial
     }
 
-    public class ExcelPackage
+    public class ExcelPackage : IDisposable
     {
         public static LicenseContext? LicenseContext { get; set; }
 
@@ -56,6 +56,12 @@ namespace OfficeOpenXml
                 DynamicColumns = sheet.Columns.Select(c => new DynamicExcelColumn(ColumnName(c.Key)) { Width = c.Value.Width }).ToArray()
             };
             MiniExcel.SaveAs(file.FullName, rows, printHeader: false, sheetName: sheet.Name, configuration: configuration, overwriteFile: true);
+        }
+
+        /// <summary>Drops the cells held in memory; SaveAs has already closed its file.</summary>
+        public void Dispose()
+        {
+            Workbook = null;
         }
 
         static string ColumnName(int column)

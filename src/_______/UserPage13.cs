@@ -263,10 +263,11 @@ namespace 数控电源上位机
                 return;
             }
 
-            // Only seriesV gets the (0,0) seed back after clearing.
+            // Both series get the (0,0) seed back after clearing, as at start.
             seriesV.Points.Clear();
             seriesA.Points.Clear();
             seriesV.Points.AddXY(0, 0);
+            seriesA.Points.AddXY(0, 0);
             datas.Clear();
             // Setting Status to true stops any recording that was running.
             userButton15.Status = true;
@@ -289,30 +290,32 @@ namespace 数控电源上位机
                 {
                     try
                     {
-                        var excelPackage = new ExcelPackage();
-                        var worksheet = excelPackage.Workbook.Worksheets.Add("Sheet1");
-                        for (int i = 1; i <= 6; i++)
+                        using (var excelPackage = new ExcelPackage())
                         {
-                            worksheet.Columns[i].Width = 30;
-                        }
-                        worksheet.Cells[1, 1].Value = Language.Text116;
-                        worksheet.Cells[1, 2].Value = Language.Text117;
-                        worksheet.Cells[1, 3].Value = Language.Text118;
-                        worksheet.Cells[1, 4].Value = Language.Text119;
-                        worksheet.Cells[1, 5].Value = Language.Text120;
-                        worksheet.Cells[1, 6].Value = Language.Text121;
-                        for (int i = 0; i < datas.Count; i++)
-                        {
-                            for (int j = 0; j < 6; j++)
+                            var worksheet = excelPackage.Workbook.Worksheets.Add("Sheet1");
+                            for (int i = 1; i <= 6; i++)
                             {
-                                // Each row must hold at least six entries. toArray always builds
-                                // exactly six.
-                                worksheet.Cells[i + 2, j + 1].Value = datas[i][j];
+                                worksheet.Columns[i].Width = 30;
                             }
-                        }
+                            worksheet.Cells[1, 1].Value = Language.Text116;
+                            worksheet.Cells[1, 2].Value = Language.Text117;
+                            worksheet.Cells[1, 3].Value = Language.Text118;
+                            worksheet.Cells[1, 4].Value = Language.Text119;
+                            worksheet.Cells[1, 5].Value = Language.Text120;
+                            worksheet.Cells[1, 6].Value = Language.Text121;
+                            for (int i = 0; i < datas.Count; i++)
+                            {
+                                for (int j = 0; j < 6; j++)
+                                {
+                                    // Each row must hold at least six entries. toArray always builds
+                                    // exactly six.
+                                    worksheet.Cells[i + 2, j + 1].Value = datas[i][j];
+                                }
+                            }
 
-                        FileInfo FilePath1 = new FileInfo(FilePath);
-                        excelPackage.SaveAs(FilePath1);
+                            FileInfo FilePath1 = new FileInfo(FilePath);
+                            excelPackage.SaveAs(FilePath1);
+                        }
                         Class1.form2.Show(Language.Text122);
                     }
                     catch (Exception)
