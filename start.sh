@@ -3,7 +3,7 @@
 # program under Mono with the pty shim preloaded. config.json is kept in the current folder.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-dotnet build -nologo -v q -c Release "$here/src/_______" -o "$here/build" > /dev/null
+dotnet build -nologo -v q -c Release "$here/src/数控电源上位机" -o "$here/build" > /dev/null
 gcc -shared -fPIC -o "$here/stubs/ptyshim.so" "$here/stubs/ptyshim.c" -ldl
 python3 "$here/stubs/supply.py" "${SUPPLY_PORT:-/dev/ttyUSB0}" 1 10 &
 supply=$!
