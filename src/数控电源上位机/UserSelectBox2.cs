@@ -23,7 +23,7 @@ namespace 数控电源上位机
 
         public TextBox textBox1;
         /// <summary>
-        /// Holds the box's value; pages swap in a device-bound type from PROJECT.cs.
+        /// Holds the box's value; pages swap in a device-bound type from UserSelectBox2Data.cs.
         /// </summary>
         public UserSelectBox2Data data = new UserSelectBox2Data();
         private bool edited = false;
