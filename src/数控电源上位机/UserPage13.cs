@@ -141,20 +141,20 @@ namespace 数控电源上位机
 
         private void userButton19_Button_Click(object sender, EventArgs e)
         {
-            UserButton1 userButton18 = (UserButton1)((Button)sender).Parent;
+            UserButton1 userButton19 = (UserButton1)((Button)sender).Parent;
             if (check_A == false)
             {
-                userButton18.BackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中;
-                userButton18.ClickBackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中_点击;
-                userButton18.HoverBackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中_hover;
+                userButton19.BackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中;
+                userButton19.ClickBackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中_点击;
+                userButton19.HoverBackImage = global::数控电源上位机.Properties.Resources.电流曲线_选中_hover;
                 check_A = true;
                 seriesA.BorderWidth = 2;
             }
             else
             {
-                userButton18.BackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_正常;
-                userButton18.ClickBackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_点击;
-                userButton18.HoverBackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_hover;
+                userButton19.BackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_正常;
+                userButton19.ClickBackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_点击;
+                userButton19.HoverBackImage = global::数控电源上位机.Properties.Resources.电流曲线_未选中_hover;
                 check_A = false;
                 seriesA.BorderWidth = 0;
             }
