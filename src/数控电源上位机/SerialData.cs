@@ -484,7 +484,7 @@ namespace 数控电源上位机
             }
             set
             {
-                data34 = value; ;
+                data34 = value;
             }
         }
         public static string Data35
@@ -623,9 +623,8 @@ namespace 数控电源上位机
         /// </summary>
         public static string getData31String()
         {
-            uint uData = data31;
             string sInfo = "";
-            switch (uData)
+            switch (data31)
             {
                 case 0:
                     sInfo = Language.Text34;
@@ -651,9 +650,8 @@ namespace 数控电源上位机
 
         public static string getData32String()
         {
-            uint uData = data32;
             string sInfo = "";
-            switch (uData)
+            switch (data32)
             {
                 case 0:
                     sInfo = Language.Text41;

@@ -36,7 +36,7 @@ namespace 数控电源上位机
             // The mode comes from the parent's name: "userButton13" gives 3, and minus 1 gives
             // mode 2. The buttons must keep this name pattern, and the sender must sit inside its
             // UserButton1.
-            int n = int.Parse((((System.Windows.Forms.Control)sender)).Parent.Name.Replace("userButton1", "")) - 1;
+            int n = int.Parse(((System.Windows.Forms.Control)sender).Parent.Name.Replace("userButton1", "")) - 1;
             System.Console.WriteLine(n);
             // The cast assumes LanguageMode follows button order, with userButton11 as 0.
             Language.languageMode = (LanguageMode)n;

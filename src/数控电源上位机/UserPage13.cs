@@ -313,8 +313,7 @@ namespace 数控电源上位机
                                 }
                             }
 
-                            FileInfo FilePath1 = new FileInfo(FilePath);
-                            excelPackage.SaveAs(FilePath1);
+                            excelPackage.SaveAs(new FileInfo(FilePath));
                         }
                         Class1.form2.Show(Language.Text122);
                     }

@@ -24,7 +24,7 @@ namespace 数控电源上位机
                     this.value = value;
                     // Sent only when the value changes. The byte cast drops the fraction, so 12.7
                     // goes out as 12.
-                    Serial.send(new CmdMoudle(0xf1, 0xb1, (byte)0xd6, (byte)this.value));
+                    Serial.send(new CmdMoudle(0xf1, 0xb1, 0xd6, (byte)this.value));
                 }
             }
         }
